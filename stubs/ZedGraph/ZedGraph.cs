@@ -116,18 +116,18 @@ namespace ZedGraph
 
         public void AxisChange()
         {
-            Fit(GraphPane.XAxis.Scale, GraphPane.CurveList.SelectMany(c => c.Points).Select(p => p.X));
+            Fit(GraphPane.XAxis.Scale, GraphPane.CurveList.SelectMany(c => c.Points).Select(p => p.X).ToList());
             for (int i = 0; i < GraphPane.YAxisList.Count; i++)
             {
                 int index = i;
                 Fit(GraphPane.YAxisList[i].Scale,
-                    GraphPane.CurveList.Where(c => c.YAxisIndex == index).SelectMany(c => c.Points).Select(p => p.Y));
+                    GraphPane.CurveList.Where(c => c.YAxisIndex == index).SelectMany(c => c.Points).Select(p => p.Y).ToList());
             }
         }
 
-        static void Fit(Scale scale, IEnumerable<double> values)
+        static void Fit(Scale scale, List<double> values)
         {
-            if (!values.Any()) return;
+            if (values.Count == 0) return;
             if (double.IsNaN(scale.Min)) scale.Min = values.Min();
             if (double.IsNaN(scale.Max)) scale.Max = values.Max();
         }
@@ -211,8 +211,10 @@ namespace ZedGraph
                     if (axis.Title.IsVisible)
                     {
                         axisRight -= lineHeight;
-                        g.DrawString(axis.Title.Text, Font, Brushes.Black, axisRight, frame.Top + frame.Height / 2,
-                            new StringFormat(StringFormatFlags.DirectionVertical));
+                        using (StringFormat vertical = new StringFormat(StringFormatFlags.DirectionVertical))
+                        {
+                            g.DrawString(axis.Title.Text, Font, Brushes.Black, axisRight, frame.Top + frame.Height / 2, vertical);
+                        }
                     }
                     yFonts[i].Dispose();
                 }
