@@ -15,17 +15,17 @@ namespace Filtr
         LineItem cursample;
         List<double> data_real = new List<double>();
 
-        PointPairList list_sample_usr1 = new PointPairList();
-        LineItem cursample_usr1;
-        List<double> data_real_usr1 = new List<double>();
+        PointPairList list_sample_mean = new PointPairList();
+        LineItem cursample_mean;
+        List<double> data_real_mean = new List<double>();
 
-        PointPairList list_sample_usr2 = new PointPairList();
-        LineItem cursample_usr2;
-        List<double> data_real_usr2 = new List<double>();
+        PointPairList list_sample_sma = new PointPairList();
+        LineItem cursample_sma;
+        List<double> data_real_sma = new List<double>();
 
-        PointPairList list_sample_usr3 = new PointPairList();
-        LineItem cursample_usr3;
-        List<double> data_real_usr3 = new List<double>();
+        PointPairList list_sample_rms = new PointPairList();
+        LineItem cursample_rms;
+        List<double> data_real_rms = new List<double>();
 
         GraphPane pane;
         double[] Filter_Buffer = new double[FILTER_SMA_ORDER];
@@ -99,7 +99,7 @@ namespace Filtr
                     else
                     {
                         da=da/m;
-                        list_sample_usr1.Add(list_sample_usr1.Count + 1, da);
+                        list_sample_mean.Add(list_sample_mean.Count + 1, da);
                         m = 0;
                         da = 0;
                     }
@@ -108,7 +108,7 @@ namespace Filtr
                 for (int i = 0; i < data_real.Count; i++)
                 {
                     data_real[i] = Filter_SMA(data_real[i]);
-                    list_sample_usr2.Add(list_sample_usr2.Count + 1, data_real[i]);
+                    list_sample_sma.Add(list_sample_sma.Count + 1, data_real[i]);
                 }
 
                 m = 0;
@@ -123,37 +123,37 @@ namespace Filtr
                     else
                     {
                         dg = Math.Sqrt(dg / m);
-                        list_sample_usr3.Add(list_sample_usr3.Count + 1, dg);
+                        list_sample_rms.Add(list_sample_rms.Count + 1, dg);
                         m = 0;
                         dg = 0;
                     }
                 }
                 cursample = pane.AddCurve("Данные без фильтрации", list_sample,
                     Color.Black, SymbolType.None);
-                cursample_usr1 = pane.AddCurve("Среднеарифметическое", list_sample_usr1,
+                cursample_mean = pane.AddCurve("Среднеарифметическое", list_sample_mean,
                    Color.Red, SymbolType.None);
                 
-                cursample_usr2 = pane.AddCurve("Скользящее среднее", list_sample_usr2,
+                cursample_sma = pane.AddCurve("Скользящее среднее", list_sample_sma,
                    Color.Blue, SymbolType.None);
-                cursample_usr3 = pane.AddCurve("Среднеквадратичное", list_sample_usr3,
+                cursample_rms = pane.AddCurve("Среднеквадратичное", list_sample_rms,
                   Color.Green, SymbolType.None);
 
                 cursample.Line.Width = 1;
                 cursample.YAxisIndex = axis1;
 
-                cursample_usr1.Line.Width = 5;
-                cursample_usr1.YAxisIndex = axis1;
-                cursample_usr2.Line.Width = 5;
-                cursample_usr2.YAxisIndex = axis1;
-                cursample_usr3.Line.Width = 5;
-                cursample_usr3.YAxisIndex = axis1;
+                cursample_mean.Line.Width = 5;
+                cursample_mean.YAxisIndex = axis1;
+                cursample_sma.Line.Width = 5;
+                cursample_sma.YAxisIndex = axis1;
+                cursample_rms.Line.Width = 5;
+                cursample_rms.YAxisIndex = axis1;
                                    
                 pane.YAxisList[axis1].Title.IsVisible = false;
                 pane.YAxisList[axis1].Scale.FontSpec.Size = 7;
-                cursample_usr1.IsVisible = false;
-                cursample_usr1.Label.IsVisible = false;               
-                cursample_usr3.IsVisible = false;
-                cursample_usr3.Label.IsVisible = false;
+                cursample_mean.IsVisible = false;
+                cursample_mean.Label.IsVisible = false;               
+                cursample_rms.IsVisible = false;
+                cursample_rms.Label.IsVisible = false;
 
                 pane.YAxisList[axis1].Scale.Min = 0;
                 pane.YAxisList[axis1].Scale.Max = 1000;
